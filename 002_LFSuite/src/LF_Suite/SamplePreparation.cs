@@ -427,11 +427,12 @@ namespace LF_Suite
                 // The list is reloaded first, so unsaved grid edits are discarded and the file is
                 // the base for the removal that is then saved.
                 LoadSamplePreparation();
-                foreach (DataGridViewRow _row in dgvToDo.Rows)
+                // Backwards by index: removing a row inside foreach over Rows throws under Mono.
+                for (int _i = dgvToDo.Rows.Count - 1; _i >= 0; _i--)
                 {
-                    if (_row.Cells[clmToDoRFID.Name].Value.ToString() == sRFID)
+                    if (dgvToDo.Rows[_i].Cells[clmToDoRFID.Name].Value.ToString() == sRFID)
                     {
-                        dgvToDo.Rows.Remove(_row);
+                        dgvToDo.Rows.RemoveAt(_i);
                     }
                 }
                 SaveSamplePreparation();

@@ -318,6 +318,8 @@ bool _DoTypeCheck;
         if (size != 0)
         {
             objNextData = Read(size);
+            // Read returns one byte more than asked for; the data is only the first size bytes.
+            Array.Resize(ref objNextData, size);
         }
         return objNextData;
     }
