@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using LF_Suite;
 using Xunit;
 
 // The windows share one display and the program's data folders, so the tests run one at a time.
@@ -46,6 +47,16 @@ namespace LFSuite.Tests
                     _form.Dispose();
                 }
             }
+        }
+
+        /// <summary>
+        /// starts the program's main window
+        /// </summary>
+        public static frmMain Start()
+        {
+            frmMain _main = new frmMain(new string[0]);
+            _main.Show();
+            return _main;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

@@ -32,6 +32,7 @@ namespace LFSuite.Tests
 
         public void Dispose()
         {
+            Installer(mSource).Uninstall(new Hashtable());
             Directory.Delete(mRoot, true);
         }
 

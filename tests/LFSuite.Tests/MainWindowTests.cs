@@ -17,13 +17,6 @@ namespace LFSuite.Tests
                 + "Line=T;1.2;300;pos;0.5;0.3;ng/ml;10;20;15;True\r\nLine=C;;500;ok;;;;30;40;35;False\r\n");
         }
 
-        private static frmMain Start()
-        {
-            frmMain _main = new frmMain(new string[0]);
-            _main.Show();
-            return _main;
-        }
-
         private static Result ShowFirst(frmMain main)
         {
             Gui.Find<ListView>(main, "lvResults").Items[0].Selected = true;
@@ -39,7 +32,7 @@ namespace LFSuite.Tests
                 Store("1.dat", "R1");
                 Store("2.dat", "R2");
                 File.WriteAllText(Path.Combine(Gui.PData, "notes.txt"), "something else\r\n");
-                frmMain _main = Start();
+                frmMain _main = Gui.Start();
                 Assert.Equal(new[] { "R1", "R2" }, Gui.Find<ListView>(_main, "lvResults").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             });
         }
@@ -54,7 +47,7 @@ namespace LFSuite.Tests
                     Store(_i.ToString("D3") + ".dat", "R" + _i);
                 }
                 frmMain _main = null;
-                Gui.While<SplashScreen>(() => _main = Start(), s => s.btnStop.PerformClick());
+                Gui.While<SplashScreen>(() => _main = Gui.Start(), s => s.btnStop.PerformClick());
                 Assert.InRange(Gui.Find<ListView>(_main, "lvResults").Items.Count, 0, 499);
             });
         }
@@ -74,7 +67,7 @@ namespace LFSuite.Tests
                 Gui.Run(() =>
                 {
                     Store("1.dat", "R1");
-                    Result _result = ShowFirst(Start());
+                    Result _result = ShowFirst(Gui.Start());
                     Assert.Equal("S-R1", Gui.Find<Label>(_result, "lbResultSampleValue").Text);
                     Assert.Equal("Patient", Gui.Find<Label>(_result, "lbResultSample").Text);
                     Assert.Equal("Test Valid", Gui.Find<Label>(_result, "lbResultValidationValue").Text);
@@ -107,7 +100,7 @@ namespace LFSuite.Tests
         {
             Gui.Run(() =>
             {
-                frmMain _main = Start();
+                frmMain _main = Gui.Start();
                 Assert.Equal(new[] { "No results selected" }, Gui.Messages(() => Gui.Find<Button>(_main, "btnShowResult").PerformClick()));
                 Assert.Null(Gui.Open<Result>());
             });
@@ -121,7 +114,7 @@ namespace LFSuite.Tests
             Gui.Run(() =>
             {
                 Store("1.dat", "R1");
-                Result _result = ShowFirst(Start());
+                Result _result = ShowFirst(Gui.Start());
                 int _before = Directory.Exists(_output) ? Directory.GetFiles(_output).Length : 0;
                 Assert.Empty(Gui.Messages(() => _result.btnResultPrint.PerformClick()));
                 Gui.Pump(() => Directory.Exists(_output) && Directory.GetFiles(_output).Length > _before);

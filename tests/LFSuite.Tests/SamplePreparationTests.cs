@@ -11,13 +11,6 @@ namespace LFSuite.Tests
     {
         private const string TODO = "Samplepreparation\r\nV1.00\r\nclmToDoRFID;clmToDoSample;clmToDoExpDate;clmToDoComment;clmToDoDelete\r\n";
 
-        private static frmMain Start()
-        {
-            frmMain _main = new frmMain(new string[0]);
-            _main.Show();
-            return _main;
-        }
-
         /// <summary>
         /// opens the sample preparation from the main window; <paramref name="inside"/> must close it
         /// </summary>
@@ -43,7 +36,7 @@ namespace LFSuite.Tests
         {
             Gui.Run(() =>
             {
-                frmMain _main = Start();
+                frmMain _main = Gui.Start();
                 Prepare(_main, p =>
                 {
                     DataGridView _grid = Gui.Find<DataGridView>(p, "dgvToDo");
@@ -77,7 +70,7 @@ namespace LFSuite.Tests
             Gui.Run(() =>
             {
                 File.WriteAllText(Gui.ToDoFile, TODO + "RF-1;S-1;;;Delete\r\nRF-2;S-2;;;Delete\r\n");
-                Prepare(Start(), p =>
+                Prepare(Gui.Start(), p =>
                 {
                     DataGridView _grid = Gui.Find<DataGridView>(p, "dgvToDo");
                     TabPage _page = Gui.Find<TabPage>(p, "tpgToDo");
@@ -117,7 +110,7 @@ namespace LFSuite.Tests
             Gui.Run(() =>
             {
                 File.WriteAllText(Gui.ToDoFile, TODO + "RF-B;S-2;2027-02;note;Delete\r\nRF-C;S-3;;;Delete\r\n");
-                frmMain _main = Start();
+                frmMain _main = Gui.Start();
                 UsePreparation(_main);
                 Gui.PutStrip("RF-B");
                 Assert.Empty(Gui.Messages(() => Gui.Pump(() => Gui.Open<Result>() != null)));
@@ -148,7 +141,7 @@ namespace LFSuite.Tests
             Gui.Run(() =>
             {
                 File.WriteAllText(Gui.ToDoFile, TODO + "RF-B;S-2;;;Delete\r\n");
-                frmMain _main = Start();
+                frmMain _main = Gui.Start();
                 UsePreparation(_main);
                 Gui.PutStrip("RF-X");
                 Assert.Equal(new[] { "Please prepare the sample before starting assay " }, Gui.Messages(() => Gui.Pump(() => Directory.GetFiles(Gui.Reader).Length == 0)));
@@ -163,7 +156,7 @@ namespace LFSuite.Tests
             Gui.Run(() =>
             {
                 File.WriteAllText(Gui.ToDoFile, TODO + "RF-D;S-4;;;Delete\r\n");
-                Start();
+                Gui.Start();
                 Gui.PutStrip("RF-D");
                 Assert.Empty(Gui.Messages(() => Gui.Pump(() => Gui.Open<Result>() != null)));
                 Assert.Equal(string.Empty, Gui.Find<Label>(Gui.Open<Result>(), "lbResultSampleValue").Text);
