@@ -51,6 +51,16 @@ namespace LFSuite.Tests
         }
 
         [Fact]
+        public void GetStringOfABufferWithNoValuesIsEmpty()
+        {
+            CBuffer _buffer = new CBuffer();
+            _buffer.AddInteger(42);
+            _buffer.Clear();
+            Assert.Equal(string.Empty, _buffer.GetString());
+            Assert.Equal(string.Empty, new CBuffer().GetString());
+        }
+
+        [Fact]
         public void CopiesCompareEqualUntilOneChanges()
         {
             CBuffer _source = Filled();
@@ -71,6 +81,35 @@ namespace LFSuite.Tests
             CBuffer _changed = new CBuffer();
             _changed.ByteArray = _bytes;
             Assert.False(_source.BinaryEqual(ref _changed));
+        }
+
+        [Fact]
+        public void AddAppendsAfterALoadACopyOrARead()
+        {
+            CBuffer _written = new CBuffer();
+            _written.AddInteger(5);
+            CBuffer _loaded = new CBuffer();
+            _loaded.ByteArray = _written.ByteArray;
+            CBuffer _copied = new CBuffer();
+            _copied.CopyFrom(_written);
+            foreach (CBuffer _buffer in new[] { _loaded, _copied })
+            {
+                _buffer.AddInteger(6);
+                _buffer.ResetPos();
+                Assert.Equal(5, _buffer.NextInteger());
+                Assert.Equal(6, _buffer.NextInteger());
+            }
+
+            CBuffer _read = new CBuffer();
+            _read.AddInteger(1);
+            _read.AddInteger(2);
+            _read.ResetPos();
+            Assert.Equal(1, _read.NextInteger());
+            _read.AddInteger(3);
+            _read.ResetPos();
+            Assert.Equal(1, _read.NextInteger());
+            Assert.Equal(2, _read.NextInteger());
+            Assert.Equal(3, _read.NextInteger());
         }
 
         [Fact]

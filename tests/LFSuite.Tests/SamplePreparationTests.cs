@@ -98,7 +98,8 @@ namespace LFSuite.Tests
                     Assert.Equal("To do", _page.Text);
 
                     Gui.Raise(_grid, "OnCellContentClick", _delete);
-                    Assert.Equal(new[] { "Would you like to save results to <{0}>?" }, Gui.Messages(() => p.Close(), DialogResult.No));
+                    string _file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\LFSuite\NPData\smplprep.dat";
+                    Assert.Equal(new[] { "Would you like to save results to <" + _file + ">?" }, Gui.Messages(() => p.Close(), DialogResult.No));
                 });
                 Assert.Equal(5, File.ReadAllLines(Gui.ToDoFile).Length);
             });

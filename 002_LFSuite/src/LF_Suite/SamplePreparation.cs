@@ -192,7 +192,8 @@ namespace LF_Suite
             {
                 // Only Yes saves. Any other answer closes without saving, and closing is never
                 // cancelled.
-                if (CMessageHandler.displayQuestion(Locale.ResourceManager.GetString("SamplePreparationSaveRequest"), this.Text) == DialogResult.Yes)
+                string _pathname = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\LFSuite\NPData\" + SamplePreparation.FILENAME;
+                if (CMessageHandler.displayQuestion(string.Format(Locale.ResourceManager.GetString("SamplePreparationSaveRequest"), _pathname), this.Text) == DialogResult.Yes)
                 {
                     SaveSamplePreparation();
                 }

@@ -183,14 +183,13 @@ bool _DoTypeCheck;
 
     /// <summary>
     /// This walks every value from the start and moves the read position to the end, so it cannot
-    /// be mixed with Next* reads that are in progress. A buffer holding only the header still reads
-    /// one byte past the content, because the do-while runs at least once.
+    /// be mixed with Next* reads that are in progress. A buffer holding no values gives "".
     /// </summary>
     public string GetString()
     {
         ResetPos();
         string objGetString = "";
-        do
+        while (_CurrPos < _CurrSize)
         {
             switch (this._Buffer[this._CurrPos])
             {
@@ -226,7 +225,6 @@ bool _DoTypeCheck;
                     throw new Exception("ErrBufferInvType" + ": " + "Invalid data type detected in Buffer" + $"{this._CurrPos}");
             }
         }
-        while (!(_CurrPos >= _CurrSize));
         // Each tag starts a new line, so a buffer that begins with a tag would otherwise begin
         // with an empty line.
         if (objGetString.StartsWith("\n"))
@@ -468,11 +466,10 @@ bool _DoTypeCheck;
             int loopTo = pSize - 1;
             for (int i = 0; i <= loopTo; i++)
             {
-                // Writes go at _CurrPos, not at _CurrSize, so this is only correct while the
-                // position sits at the end. Appending after any read would overwrite data.
-                this._Buffer[_CurrPos + i] = pBytes[i];
+                // Writes append behind the written data, wherever the read position stands.
+                this._Buffer[_CurrSize - pSize + i] = pBytes[i];
             }
-            this._CurrPos += pSize;
+            this._CurrPos = _CurrSize;
         }
 	}
 
