@@ -1,8 +1,9 @@
 /*
- * Stand-in for the Windows calls that Result and SplashScreen make (Gdi32.dll CreateRoundRectRgn,
- * user32.dll ReleaseCapture and SendMessage), which have no library under Mono. The exe's config
- * maps both DLLs to this library. CreateRoundRectRgn returns a libgdiplus region, the handle that
- * Mono's Region.FromHrgn takes; ReleaseCapture and SendMessage do nothing.
+ * Stand-in for the Windows calls that Result and SplashScreen make (Gdi32.dll CreateRoundRectRgn
+ * and DeleteObject, user32.dll ReleaseCapture and SendMessage), which have no library under Mono.
+ * The exe's config maps both DLLs to this library. CreateRoundRectRgn returns a libgdiplus region,
+ * the handle that Mono's Region.FromHrgn copies, and DeleteObject deletes it; ReleaseCapture and
+ * SendMessage do nothing.
  */
 typedef struct GpPath GpPath;
 typedef struct GpRegion GpRegion;
@@ -12,6 +13,7 @@ extern int GdipAddPathArcI(GpPath *path, int x, int y, int width, int height, fl
 extern int GdipClosePathFigure(GpPath *path);
 extern int GdipCreateRegionPath(GpPath *path, GpRegion **region);
 extern int GdipDeletePath(GpPath *path);
+extern int GdipDeleteRegion(GpRegion *region);
 
 void *CreateRoundRectRgn(int left, int top, int right, int bottom, int widthEllipse, int heightEllipse)
 {
@@ -26,6 +28,11 @@ void *CreateRoundRectRgn(int left, int top, int right, int bottom, int widthElli
     GdipCreateRegionPath(path, &region);
     GdipDeletePath(path);
     return region;
+}
+
+int DeleteObject(void *region)
+{
+    return GdipDeleteRegion(region) == 0;
 }
 
 int ReleaseCapture(void)

@@ -41,6 +41,9 @@ public class SplashScreen : System.Windows.Forms.Form
         int nHeightEllipse // height of ellipse
      );
 
+    [System.Runtime.InteropServices.DllImport("Gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
+
     [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern int SetWindowLong(IntPtr window, int index, int value);
 
@@ -213,7 +216,12 @@ public class SplashScreen : System.Windows.Forms.Form
         // otherwise the form stays rectangular. The region starts at y = 1, so the top pixel row
         // is clipped.
         if (myOS.Version.Minor != 0)
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15));
+        {
+            // FromHrgn copies the region, so the native handle is deleted right after.
+            IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
+            this.Region = Region.FromHrgn(_region);
+            DeleteObject(_region);
+        }
     }
 
     /// <summary>
@@ -227,7 +235,11 @@ public class SplashScreen : System.Windows.Forms.Form
 
         OperatingSystem myOS = System.Environment.OSVersion;
         if (myOS.Version.Minor != 0)
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15));
+        {
+            IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
+            this.Region = Region.FromHrgn(_region);
+            DeleteObject(_region);
+        }
 
 
         if (style == ProgessbarStyle.Marquee)
@@ -258,7 +270,11 @@ public class SplashScreen : System.Windows.Forms.Form
 
         OperatingSystem myOS = System.Environment.OSVersion;
         if (myOS.Version.Minor != 0)
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15));
+        {
+            IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
+            this.Region = Region.FromHrgn(_region);
+            DeleteObject(_region);
+        }
 
 
         if (style == ProgessbarStyle.Marquee)
@@ -300,7 +316,11 @@ public class SplashScreen : System.Windows.Forms.Form
 
         OperatingSystem myOS = System.Environment.OSVersion;
         if (myOS.Version.Minor != 0)
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15));
+        {
+            IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
+            this.Region = Region.FromHrgn(_region);
+            DeleteObject(_region);
+        }
 
         if (style == ProgessbarStyle.Marquee)
             this.pgbProgress.Style = ProgressBarStyle.Marquee;

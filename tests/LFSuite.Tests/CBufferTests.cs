@@ -126,7 +126,7 @@ namespace LFSuite.Tests
         }
 
         [Fact]
-        public void WrongTypeThrowsOrGivesTheDefault()
+        public void WrongTypeThrows()
         {
             CBuffer _buffer = new CBuffer();
             _buffer.AddString("x");
@@ -134,8 +134,8 @@ namespace LFSuite.Tests
             _buffer.AddString("z");
             _buffer.ResetPos();
             Assert.StartsWith("ErrBufferNoInteger", Assert.Throws<Exception>(() => _buffer.NextInteger()).Message);
-            Assert.Equal(0, _buffer.NextByte());
-            Assert.Equal(Color.Black, _buffer.NextColor());
+            Assert.StartsWith("ErrBufferNoByte", Assert.Throws<Exception>(() => _buffer.NextByte()).Message);
+            Assert.StartsWith("ErrBufferNoColor", Assert.Throws<Exception>(() => _buffer.NextColor()).Message);
         }
 
         [Fact]

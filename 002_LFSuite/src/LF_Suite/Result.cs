@@ -32,6 +32,8 @@ namespace LF_Suite {
            int nWidthEllipse, // width of ellipse
            int nHeightEllipse // height of ellipse
         );
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
 
         private frmMain.CStripResult mResult = new frmMain.CStripResult();
@@ -60,7 +62,10 @@ namespace LF_Suite {
             if (mOSInfo.Version.Minor != 0) {
                 // The region is built from the size at construction and starts at y=1, so a
                 // 600x400 form gets a 15-pixel corner ellipse from (0,1) to (600,400).
-                this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15));
+                // FromHrgn copies the region, so the native handle is deleted right after.
+                IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
+                this.Region = Region.FromHrgn(_region);
+                DeleteObject(_region);
             }
 
             // Images are looked up by name in the executing assembly's resources; locale strings

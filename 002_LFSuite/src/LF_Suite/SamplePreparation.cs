@@ -228,7 +228,7 @@ namespace LF_Suite
             string _pathname = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\LFSuite\NPData\" + SamplePreparation.FILENAME;
             if (File.Exists(_pathname))
             {
-                using (StreamReader read = new StreamReader(_pathname))
+                using (StreamReader read = new StreamReader(_pathname, Encoding.Default))
                 {
                     // A file without this first line leaves the list empty. The version line is
                     // read but not checked.

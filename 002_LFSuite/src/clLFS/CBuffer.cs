@@ -264,12 +264,9 @@ bool _DoTypeCheck;
 	
 	public byte NextByte()
 	{
-        byte objNextByte = 0;
-        // A wrong marker here returns 0 instead of throwing, yet the marker byte has already been
-        // consumed.
         if (!IsOfExpectedType(TpBYTE))
         {
-            return objNextByte;
+            throw new Exception("ErrBufferNoByte" + ": " + "Buffer data is not a byte" + $"{this._CurrPos}");
         }
         return Read(1)[0];
 	}
@@ -295,11 +292,9 @@ bool _DoTypeCheck;
 	
 	public Color NextColor()
 	{
-        var objNextColor = Color.Black;
-        // A wrong marker gives Color.Black instead of throwing.
         if (!IsOfExpectedType(TpCOL))
         {
-            return objNextColor;
+            throw new Exception("ErrBufferNoColor" + ": " + "Buffer data is not a color" + $"{this._CurrPos}");
         }
         int col = BitConverter.ToInt32(Read(4), 0);
         return Color.FromArgb(col);
