@@ -52,7 +52,7 @@ namespace LF_Suite
             this.panelControlInvalidChar = new System.Windows.Forms.Panel();
             this.pbControlInvalidChar = new System.Windows.Forms.PictureBox();
             this.lbControlInvalidChar = new System.Windows.Forms.Label();
-            this.timerDisplayInvalidCahr = new System.Windows.Forms.Timer(this.components);
+            this.timerDisplayInvalidChar = new System.Windows.Forms.Timer(this.components);
             this.tcSamplePreparation.SuspendLayout();
             this.tpgToDo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvToDo)).BeginInit();
@@ -292,10 +292,10 @@ namespace LF_Suite
             this.lbControlInvalidChar.Name = "lbControlInvalidChar";
             this.toolTip1.SetToolTip(this.lbControlInvalidChar, resources.GetString("lbControlInvalidChar.ToolTip"));
             // 
-            // timerDisplayInvalidCahr
+            // timerDisplayInvalidChar
             // 
-            this.timerDisplayInvalidCahr.Interval = 3000;
-            this.timerDisplayInvalidCahr.Tick += new System.EventHandler(this.timerDisplayInvalidCahr_Tick);
+            this.timerDisplayInvalidChar.Interval = 3000;
+            this.timerDisplayInvalidChar.Tick += new System.EventHandler(this.timerDisplayInvalidChar_Tick);
             // 
             // SamplePreparation
             // 
@@ -353,7 +353,7 @@ namespace LF_Suite
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDoneSample;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDoneComment;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.Timer timerDisplayInvalidCahr;
+        private System.Windows.Forms.Timer timerDisplayInvalidChar;
         private System.Windows.Forms.Panel panelControlInvalidChar;
         private System.Windows.Forms.PictureBox pbControlInvalidChar;
         private System.Windows.Forms.Label lbControlInvalidChar;

@@ -165,7 +165,7 @@ namespace LF_Suite
                 {
                     lbControlInvalidChar.Text = GetLocaleString("InvalidChar") + ": " + e.KeyChar;
                     panelControlInvalidChar.Visible = true;
-                    timerDisplayInvalidCahr.Start();
+                    timerDisplayInvalidChar.Start();
                     e.Handled = true;
                 }
             }
@@ -200,13 +200,13 @@ namespace LF_Suite
             }
         }
 
-        private void timerDisplayInvalidCahr_Tick(object sender, EventArgs e)
+        private void timerDisplayInvalidChar_Tick(object sender, EventArgs e)
         {
             try
             {
                 // The tick is one-shot: stopping hides the notice once, three seconds after the
                 // last start.
-                timerDisplayInvalidCahr.Stop();
+                timerDisplayInvalidChar.Stop();
                 panelControlInvalidChar.Visible = false;
             }
             catch { /* ignore */ }
@@ -495,7 +495,7 @@ namespace LF_Suite
         /// </summary>
         /// <param name="sRFID">the rfid to search</param>
         /// <returns>the needed information</returns>
-        public string GetSamleInfo(string sRFID)
+        public string GetSampleInfo(string sRFID)
         {
             // When the RFID is not found, ";" is returned (two empty fields). A found row gives
             // three fields, e.g. sample "S1", expiry "X", comment "" give "S1;X;".
@@ -528,9 +528,9 @@ namespace LF_Suite
                 string result = mLanguage.GetString(key);
                 return result;
             }
-            catch (Exception im)
+            catch (Exception ex)
             {
-                CMessageHandler.displayError(im.Message, this.Text);
+                CMessageHandler.displayError(ex.Message, this.Text);
                 return string.Empty;
             }
         }

@@ -189,7 +189,7 @@ namespace LF_Suite
                     CMessageHandler.displayWarning(GetLocaleString("SamplePreparationNotPrepared"), this.Text);
                     return;
                 }
-                string[] _info = mSamplePreparation.GetSamleInfo(resStrip.RFID).Split(';');
+                string[] _info = mSamplePreparation.GetSampleInfo(resStrip.RFID).Split(';');
                 resStrip.SampleID = _info[0];
                 resStrip.ExpirationDate = _info[1];
                 resStrip.Comment = _info[2];
