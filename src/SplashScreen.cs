@@ -211,11 +211,10 @@ public class SplashScreen : System.Windows.Forms.Form
     {
         InitializeComponent();
 
-        OperatingSystem myOS = System.Environment.OSVersion;
         // Only when the OS minor version is not 0 are the corners rounded with 15-pixel ellipses;
         // otherwise the form stays rectangular. The region starts at y = 1, so the top pixel row
         // is clipped.
-        if (myOS.Version.Minor != 0)
+        if (System.Environment.OSVersion.Version.Minor != 0)
         {
             // FromHrgn copies the region, so the native handle is deleted right after.
             IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
@@ -233,8 +232,7 @@ public class SplashScreen : System.Windows.Forms.Form
     {
         InitializeComponent();
 
-        OperatingSystem myOS = System.Environment.OSVersion;
-        if (myOS.Version.Minor != 0)
+        if (System.Environment.OSVersion.Version.Minor != 0)
         {
             IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
             this.Region = Region.FromHrgn(_region);
@@ -268,8 +266,7 @@ public class SplashScreen : System.Windows.Forms.Form
     {
         InitializeComponent();
 
-        OperatingSystem myOS = System.Environment.OSVersion;
-        if (myOS.Version.Minor != 0)
+        if (System.Environment.OSVersion.Version.Minor != 0)
         {
             IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
             this.Region = Region.FromHrgn(_region);
@@ -314,8 +311,7 @@ public class SplashScreen : System.Windows.Forms.Form
     {
         InitializeComponent();
 
-        OperatingSystem myOS = System.Environment.OSVersion;
-        if (myOS.Version.Minor != 0)
+        if (System.Environment.OSVersion.Version.Minor != 0)
         {
             IntPtr _region = CreateRoundRectRgn(0, 1, this.Width, this.Height, 15, 15);
             this.Region = Region.FromHrgn(_region);

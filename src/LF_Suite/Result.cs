@@ -55,11 +55,9 @@ namespace LF_Suite {
         public Result(frmMain.CCustomizing cust) {
             InitializeComponent();
 
-            OperatingSystem mOSInfo = System.Environment.OSVersion;
-
             // The rounded region is applied only when the OS minor version is non-zero; otherwise
             // the form stays rectangular.
-            if (mOSInfo.Version.Minor != 0) {
+            if (System.Environment.OSVersion.Version.Minor != 0) {
                 // The region is built from the size at construction and starts at y=1, so a
                 // 600x400 form gets a 15-pixel corner ellipse from (0,1) to (600,400).
                 // FromHrgn copies the region, so the native handle is deleted right after.
@@ -314,9 +312,7 @@ namespace LF_Suite {
         /// </summary>
         private string GetLocaleString(string key) {
             try {
-                string result = mLanguage.GetString(key);
-
-                return result;
+                return mLanguage.GetString(key);
             } catch (Exception ex) {
                 CMessageHandler.displayError(ex.Message, this.Text);
                 return String.Empty;

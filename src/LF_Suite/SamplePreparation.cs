@@ -486,8 +486,7 @@ namespace LF_Suite
         {
             // The list is reloaded from file, which discards any unsaved edits in the grid.
             LoadSamplePreparation();
-            bool _result = ContainsRFIDInList(sRFID);
-            return _result;
+            return ContainsRFIDInList(sRFID);
         }
 
         /// <summary>
@@ -525,8 +524,7 @@ namespace LF_Suite
             // A failing lookup shows the error and returns an empty string.
             try
             {
-                string result = mLanguage.GetString(key);
-                return result;
+                return mLanguage.GetString(key);
             }
             catch (Exception ex)
             {
