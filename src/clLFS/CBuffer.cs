@@ -74,7 +74,7 @@ bool _DoTypeCheck;
 	{
         // An empty array gives a size of 0 and writes nothing after the length, and a null array
         // throws here.
-        int size = pData.GetUpperBound(0) + 1;
+        int size = pData.Length;
 		this.Write(BitConverter.GetBytes((short)TpDATA), 1);
 		this.Write(BitConverter.GetBytes(size), 4);
         this.Write(pData, size);
@@ -121,18 +121,16 @@ bool _DoTypeCheck;
     /// </summary>
     public bool BinaryEqual(ref CBuffer pBuffer)
 	{
-        bool isEqual = false;
         if (this._CurrSize != pBuffer.Size())
         {
-            return isEqual;
+            return false;
         }
-        byte[] pBuffBytes = pBuffer.ByteArray;
-		int loopTo = this._CurrSize;
-		for (int i = 0; i < loopTo; i++)
+        byte[] bytes = pBuffer.ByteArray;
+		for (int i = 0; i < this._CurrSize; i++)
 		{
-			if (pBuffBytes[i] != this._Buffer[i])
+			if (bytes[i] != this._Buffer[i])
             {
-                return isEqual;
+                return false;
             }
 		}
         return true;
@@ -188,50 +186,50 @@ bool _DoTypeCheck;
     public string GetString()
     {
         ResetPos();
-        string objGetString = "";
+        string result = "";
         while (_CurrPos < _CurrSize)
         {
             switch (this._Buffer[this._CurrPos])
             {
                 case TpID:
-                    objGetString += "\n" + NextClassId() + " : ";
+                    result += "\n" + NextClassId() + " : ";
                     break;
                 case TpDATA:
-                    objGetString += "#DATA#;";
+                    result += "#DATA#;";
                     NextData();
                     break;
                 case TpSTR:
-                    objGetString += $"{NextString()}" + ";";
+                    result += NextString() + ";";
                     break;
                 case TpDBL:
-                    objGetString += $"{NextDouble()}" + ";";
+                    result += NextDouble() + ";";
                     break;
                 case TpINT:
-                    objGetString += $"{NextInteger()}" + ";";
+                    result += NextInteger() + ";";
                     break;
                 case TpBOOL:
-                    objGetString += $"{NextBoolean()}" + ";";
+                    result += NextBoolean() + ";";
                     break;
                 case TpDATE:
-                    objGetString += $"{NextDate()}" + ";";
+                    result += NextDate() + ";";
                     break;
                 case TpBYTE:
-                    objGetString += $"{NextByte()}" + ";";
+                    result += NextByte() + ";";
                     break;
                 case TpCOL:
-                    objGetString += $"{NextColor().ToString()}" + ";";
+                    result += NextColor() + ";";
                     break;
                 default:
-                    throw new Exception("ErrBufferInvType" + ": " + "Invalid data type detected in Buffer" + $"{this._CurrPos}");
+                    throw new Exception("ErrBufferInvType: Invalid data type detected in Buffer" + this._CurrPos);
             }
         }
         // Each tag starts a new line, so a buffer that begins with a tag would otherwise begin
         // with an empty line.
-        if (objGetString.StartsWith("\n"))
+        if (result.StartsWith("\n"))
         {
-            objGetString = objGetString.Remove(0, 1);
+            result = result.Remove(0, 1);
         }
-        return objGetString;
+        return result;
     }
 
     /// <summary>
@@ -248,16 +246,16 @@ bool _DoTypeCheck;
         {
             return true;
         }
-        var _result_ = _Buffer[_CurrPos] == tp;
+        bool result = _Buffer[_CurrPos] == tp;
         this._CurrPos++;
-        return _result_;
+        return result;
     }
 	
 	public bool NextBoolean()
 	{
         if (!IsOfExpectedType(TpBOOL))
         {
-            throw new Exception("ErrBufferNoBool" + ": " + "Buffer data is not a bool" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoBool: Buffer data is not a bool" + this._CurrPos);
         }
         return BitConverter.ToBoolean(Read(1), 0);
 	}
@@ -266,7 +264,7 @@ bool _DoTypeCheck;
 	{
         if (!IsOfExpectedType(TpBYTE))
         {
-            throw new Exception("ErrBufferNoByte" + ": " + "Buffer data is not a byte" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoByte: Buffer data is not a byte" + this._CurrPos);
         }
         return Read(1)[0];
 	}
@@ -279,7 +277,7 @@ bool _DoTypeCheck;
         {
             if (!IsOfExpectedType(TpID))
             {
-                throw new Exception("ErrBufferNoClass" + ": " + "Buffer data is not a class id" + $"{this._CurrPos}");
+                throw new Exception("ErrBufferNoClass: Buffer data is not a class id" + this._CurrPos);
             }
             int size = NextSize();
             if (size != 0)
@@ -294,7 +292,7 @@ bool _DoTypeCheck;
 	{
         if (!IsOfExpectedType(TpCOL))
         {
-            throw new Exception("ErrBufferNoColor" + ": " + "Buffer data is not a color" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoColor: Buffer data is not a color" + this._CurrPos);
         }
         int col = BitConverter.ToInt32(Read(4), 0);
         return Color.FromArgb(col);
@@ -302,26 +300,26 @@ bool _DoTypeCheck;
 
     public byte[] NextData()
     {
-        var objNextData = new byte[0];
+        var data = new byte[0];
         if (!IsOfExpectedType(TpDATA))
         {
-            throw new Exception("ErrBufferNoData" + ": " + "Buffer data is not a binary" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoData: Buffer data is not a binary" + this._CurrPos);
         }
         int size = NextSize();
         if (size != 0)
         {
-            objNextData = Read(size);
+            data = Read(size);
             // Read returns one byte more than asked for; the data is only the first size bytes.
-            Array.Resize(ref objNextData, size);
+            Array.Resize(ref data, size);
         }
-        return objNextData;
+        return data;
     }
 	
 	public DateTime NextDate()
 	{
         if (!IsOfExpectedType(TpDATE))
         {
-            throw new Exception("ErrBufferNoDate" + ": " + "Buffer data is not a date" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoDate: Buffer data is not a date" + this._CurrPos);
         }
         return DateTime.FromBinary(BitConverter.ToInt64(Read(8), 0));
 	}
@@ -330,7 +328,7 @@ bool _DoTypeCheck;
 	{
         if (!IsOfExpectedType(TpDBL))
         {
-            throw new Exception("ErrBufferNoDouble" + ": " + "Buffer data is not a double" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoDouble: Buffer data is not a double" + this._CurrPos);
         }
         return BitConverter.ToDouble(Read(8), 0);
 	}
@@ -339,44 +337,44 @@ bool _DoTypeCheck;
 	{
         if (!IsOfExpectedType(TpINT))
         {
-            throw new Exception("ErrBufferNoInteger" + ": " + "Buffer data is not an integer" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoInteger: Buffer data is not an integer" + this._CurrPos);
         }
         return BitConverter.ToInt32(Read(4), 0);
 	}
 
     public string NextString()
     {
-        string objNextString = "";
+        string text = "";
         if (!IsOfExpectedType(TpSTR))
         {
-            throw new Exception("ErrBufferNoString" + ": " + "Buffer data is not a string" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoString: Buffer data is not a string" + this._CurrPos);
         }
         int size = NextSize();
         if (size != 0)
         {
-            objNextString = Encoding.Unicode.GetString(Read(size));
+            text = Encoding.Unicode.GetString(Read(size));
             // A worked example: with 4 bytes for "ab", Read returns 5 bytes, and the trailing zero
             // decodes as an extra '\0' character. Removing the last character drops it.
-            objNextString = objNextString.Remove(objNextString.Length - 1);
+            text = text.Remove(text.Length - 1);
         }
-        return objNextString;
+        return text;
     }
 
     public string NextTag()
     {
-        string objNextString = "";
+        string text = "";
         if (!IsOfExpectedType(TpID))
         {
-            throw new Exception("ErrBufferNoString" + ": " + "Buffer data is not a string" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferNoString: Buffer data is not a string" + this._CurrPos);
         }
         int size = NextSize();
         if (size != 0)
         {
             // Read always returns one byte more than asked for, so Substring cuts the decoded text
             // back to the stored length.
-            objNextString = Encoding.ASCII.GetString(Read(size)).Substring(0, size);
+            text = Encoding.ASCII.GetString(Read(size)).Substring(0, size);
         }
-        return objNextString;
+        return text;
     }
 
     private int NextSize()
@@ -386,7 +384,7 @@ bool _DoTypeCheck;
         // allocation is sized from them.
         if (size < 0 || size > _CurrSize - _CurrPos)
         {
-            throw new Exception("ErrBufferInvSize" + ": " + "Invalid data size detected in Buffer" + $"{this._CurrPos}");
+            throw new Exception("ErrBufferInvSize: Invalid data size detected in Buffer" + this._CurrPos);
         }
         return size;
     }
@@ -394,19 +392,18 @@ bool _DoTypeCheck;
     private byte[] Read(int pSize)
 	{
         // The extra trailing byte is always zero. NextString depends on it, so it must stay.
-        var pBuffBytes = new byte[pSize + 1];
+        var bytes = new byte[pSize + 1];
         // A read that would pass _CurrSize copies nothing and leaves the position where it is,
         // returning only zeros.
         if (_CurrSize >= _CurrPos + pSize)
         {
-            int loopTo = pSize - 1;
-            for (int i = 0; i <= loopTo; i++)
+            for (int i = 0; i < pSize; i++)
             {
-                pBuffBytes[i] = this._Buffer[_CurrPos + i];
+                bytes[i] = this._Buffer[_CurrPos + i];
             }
             this._CurrPos += pSize;
         }
-        return pBuffBytes;
+        return bytes;
 	}
 	
 	public void ResetPos()
@@ -458,8 +455,7 @@ bool _DoTypeCheck;
             {
                 UpdateBuffSize(_CurrSize);
             }
-            int loopTo = pSize - 1;
-            for (int i = 0; i <= loopTo; i++)
+            for (int i = 0; i < pSize; i++)
             {
                 // Writes append behind the written data, wherever the read position stands.
                 this._Buffer[_CurrSize - pSize + i] = pBytes[i];
@@ -472,9 +468,9 @@ bool _DoTypeCheck;
     {
         get
         {
-            byte[] pBuff = (byte[])Array.CreateInstance(typeof(byte), _CurrSize);
-            Buffer.BlockCopy(_Buffer, 0, pBuff, 0, this._CurrSize);
-            return pBuff;
+            byte[] bytes = new byte[_CurrSize];
+            Buffer.BlockCopy(_Buffer, 0, bytes, 0, this._CurrSize);
+            return bytes;
         }
 
         set
